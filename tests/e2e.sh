@@ -2,7 +2,9 @@
 # Starts FilesApp as start.sh does and uses WebForm1.aspx as a browser does.
 cd "$(dirname "$0")/.." && app=src/FilesApp url=http://127.0.0.1:8080/WebForm1.aspx t=$(mktemp -d)
 rm -rf $app/upload $app/createzip
-./start.sh > $t/log 2>&1 & pid=$!
+echo +0 > $t/time # mono's clock, set below
+LD_PRELOAD=$(echo /usr/lib/*/faketime/libfaketime.so.1) FAKETIME_ONLY_CMDS=mono FAKETIME_NO_CACHE=1 \
+  FAKETIME_DONT_FAKE_MONOTONIC=1 FAKETIME_TIMESTAMP_FILE=$t/time ./start.sh > $t/log 2>&1 & pid=$!
 trap 'kill $pid; nginx -c "$PWD/nginx.conf" -s stop 2>/dev/null' EXIT
 for i in $(seq 60); do curl -sf $url > $t/page && break; sleep 2; done
 pass=0 fail=0
@@ -22,5 +24,7 @@ head -c 6000000 /dev/zero > $t/big; post -F FileUpload1=@$t/big
 check "too large" 'grep -q "Label1\"></span>" $t/out && [ $(zips) = 2 ]'
 post -F "FileUpload1=@$t/a.txt;filename=$(printf %300s | tr ' ' x)"
 check "failure" 'grep -q "#800" $t/out'
+for h in 09 21; do echo "2026-12-11 $h:05:07" > $t/time; post -F FileUpload1=@$t/a.txt; done
+check "same name at 9 and 21 o'clock" 'grep -q "#080" $t/out && [ $(zips) = 4 ]'
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]

@@ -28,7 +28,7 @@ namespace WebApplication2
                         string filename = Path.GetFileName(FileUpload1.FileName);
                         string orgpath = string.Format("{0}/{1}.tmp", ZipfilePath, Guid.NewGuid().ToString("N"));
                         FileUpload1.SaveAs(orgpath);
-                        string zipfile = string.Format("{0}/{1}_{2}.zip", UploadfilePath, System.DateTime.Now.ToString("MMddyyhms"), filename);
+                        string zipfile = string.Format("{0}/{1}_{2}.zip", UploadfilePath, System.DateTime.Now.ToString("MMddyyHHmmss"), filename);
                         using (ZipArchive zip = System.IO.Compression.ZipFile.Open(zipfile, ZipArchiveMode.Create))
                         {
                             zip.CreateEntryFromFile(orgpath, filename);
