@@ -28,8 +28,8 @@ namespace WebApplication2
                         string filename = Path.GetFileName(FileUpload1.FileName);
                         string orgpath = string.Format("{0}/{1}.tmp", ZipfilePath, Guid.NewGuid().ToString("N"));
                         FileUpload1.SaveAs(orgpath);
-                        string zipfile = string.Format("{0}/{1}_{2}.zip", UploadfilePath, System.DateTime.Now.ToString("MMddyyHHmmss"), filename);
-                        using (ZipArchive zip = System.IO.Compression.ZipFile.Open(zipfile, ZipArchiveMode.Create))
+                        string zipfile = string.Format("{0}/{1}_{2}.zip", UploadfilePath, DateTime.Now.ToString("MMddyyHHmmss"), filename);
+                        using (ZipArchive zip = ZipFile.Open(zipfile, ZipArchiveMode.Create))
                         {
                             zip.CreateEntryFromFile(orgpath, filename);
                         }
@@ -68,8 +68,8 @@ namespace WebApplication2
         }
         private void delete(string file)
         {
-            if (System.IO.File.Exists(file))
-                System.IO.File.Delete(file);
+            if (File.Exists(file))
+                File.Delete(file);
         }
 
         protected void Button1_Click(object sender, EventArgs e)
