@@ -33,7 +33,7 @@ namespace WebApplication2
                         {
                             zip.CreateEntryFromFile(orgpath, filename);
                         }
-                        delete(orgpath);
+                        Delete(orgpath);
                         Label1.Text = string.Format("<font color='#080'>" + "Status: فایل مورد نظر آپلود و تبدیل به فرمت Zip شد" + "</font>", zipfile);
                     }
                     catch (Exception ex)
@@ -66,7 +66,7 @@ namespace WebApplication2
                 return 5242880;
             }
         }
-        private void delete(string file)
+        private void Delete(string file)
         {
             if (File.Exists(file))
                 File.Delete(file);
